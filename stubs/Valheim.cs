@@ -1,5 +1,4 @@
 // Stands in for Valheim, the Unity engine and the BepInEx mod loader, which can't run here.
-using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
 
@@ -97,8 +96,8 @@ namespace BepInEx.Configuration
         public ConfigEntry<T> Bind<T>(string section, string key, T defaultValue, string description)
         {
             string prefix = key + " = ";
-            List<string> lines = new List<string>(File.Exists(path) ? File.ReadAllLines(path) : new string[0]);
-            string line = lines.Find(l => l.StartsWith(prefix));
+            string[] lines = File.Exists(path) ? File.ReadAllLines(path) : new string[0];
+            string line = System.Array.Find(lines, l => l.StartsWith(prefix));
             if (line == null)
             {
                 line = prefix + defaultValue;
