@@ -52,7 +52,7 @@ namespace UltrawideUiMod
         }
 
         [HarmonyPatch(typeof(GuiPixelFix), "LateUpdate")]
-        private static class Hud_Update_Patch
+        private static class GuiPixelFix_LateUpdate_Patch
         {
             static void Postfix(GuiPixelFix __instance)
             {
